@@ -43,9 +43,7 @@ namespace Optim_DirectSearch1
                 for (i = 0; i <= nNumVars - 1; i++)
                 {
                     fX[i] = GetIndexedDblInput("X", i + 1, fX[i]);
-                    // The prompt prints as "Initial step size((1)?" because of the bracket in the
-                    // text.
-                    fStepSize[i] = GetIndexedDblInput("Initial step size(", i + 1, fStepSize[i]);
+                    fStepSize[i] = GetIndexedDblInput("Initial step size", i + 1, fStepSize[i]);
                     fMinStepSize[i] = GetIndexedDblInput("Minimum step size", i + 1, fMinStepSize[i]);
                 }
             }
