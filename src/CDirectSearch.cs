@@ -88,10 +88,10 @@ public class CDirectSearch
             // STEP 2 - Check the condition of each fStepSize[i] against the minimum established
             bEnd = true;
             // The search stops only once every step is below its limit; one large step keeps it
-            // running. A zero or negative limit never stops it.
+            // running. A step that has shrunk to zero stops too, whatever its limit.
             for (i = 0; i <= nNumVars - 1; i++)
             {
-                if (fStepSize[i] >= fMinStepSize[i])
+                if (fStepSize[i] >= fMinStepSize[i] && fStepSize[i] > 0)
                 {
                     bEnd = false;
                     break;
