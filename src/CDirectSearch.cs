@@ -97,7 +97,7 @@ public class CDirectSearch
                     break;
                 }
             }
-        } while (!(bEnd));
+        } while (!bEnd);
 
         // Return the result
         return fY;
